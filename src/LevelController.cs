@@ -1,0 +1,4 @@
+public class LevelController
+{
+    public Level CurrentLevel { get; } = new Level();
+}

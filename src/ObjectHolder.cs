@@ -1,0 +1,4 @@
+public class ObjectHolder
+{
+    public GameState gameState = new GameState();
+}

@@ -1,0 +1,5 @@
+public enum Pickup
+{
+    None,
+    Key
+}
