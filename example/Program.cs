@@ -1,4 +1,3 @@
-// The start: plays the engine's part.
 using static System.Reflection.BindingFlags;
 using UnityEngine;
 
@@ -8,35 +7,32 @@ foreach (var arg in args)
 
 partial class Program
 {
-    public Dictionary<string, ActionTile> tiles = new();
-    Collider2D player = new GameObject().AddComponent<Collider2D>();
-    SpriteRenderer sign = new GameObject().AddComponent<SpriteRenderer>();
+    public PickupTile key = Add<PickupTile>();
+    public Checkpoint first = Add<Checkpoint>(), second = Add<Checkpoint>();
+    Collider2D player = Add<Collider2D>();
+    SpriteRenderer sign = Add<SpriteRenderer>();
 
     public Program()
     {
+        key.pickup = Pickup.Key;
+        first.flag = new GameObject();
+        second.flag = new GameObject();
+        typeof(ActionTile).GetField("dependantOn", Instance | NonPublic).SetValue(second, Pickup.Key);
         player.attachedRigidbody = player.gameObject.AddComponent<Rigidbody2D>();
         sign.gameObject.AddComponent<HideSRInWorldState>();
-        var key = new GameObject().AddComponent<PickupTile>();
-        key.pickup = Pickup.Key;
-        tiles["key"] = key;
-        foreach (var name in new[] { "first", "second" })
-        {
-            tiles[name] = new GameObject().AddComponent<Checkpoint>();
-            ((Checkpoint)tiles[name]).flag = new GameObject();
-        }
-        typeof(ActionTile).GetField("dependantOn", Instance | NonPublic).SetValue(tiles["second"], Pickup.Key);
         MonoBehaviour.Frame();
     }
+
+    static T Add<T>() where T : Component, new() => new GameObject().AddComponent<T>();
 
     public string Step(string arg)
     {
         var state = Singleton<ObjectHolder>.Instance.gameState;
-        if (tiles.ContainsKey(arg))
-            tiles[arg].gameObject.SendMessage("OnTriggerEnter2D", player);
+        if (GetType().GetField(arg)?.GetValue(this) is ActionTile tile)
+            tile.gameObject.SendMessage("OnTriggerEnter2D", player);
         else
             state.currentGameState = Enum.Parse<GameState.GameStateType>(arg, true);
         MonoBehaviour.Frame();
-        var flags = tiles.Keys.Where(x => tiles[x] is Checkpoint cp && cp.flag.activeSelf);
-        return $"{arg}: key {state.collection[Pickup.Key]}, flags [{string.Join(" ", flags)}], sign {sign.enabled}";
+        return $"{arg}: key {state.collection[Pickup.Key]}, flags {first.flag.activeSelf} {second.flag.activeSelf}, sign {sign.enabled}";
     }
 }

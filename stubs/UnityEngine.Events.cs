@@ -1,4 +1,4 @@
-// Stand-in for Unity's events.
+// Stand-in for Unity.
 namespace UnityEngine.Events;
 
 public delegate void UnityAction<T0>(T0 arg0);

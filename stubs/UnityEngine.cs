@@ -41,9 +41,10 @@ public class Component
     internal void Send(string name, params object[] args)
     {
         var type = GetType();
-        while (type != null && type.GetMethod(name, Instance | Public | NonPublic | DeclaredOnly) == null)
+        var flags = Instance | Public | NonPublic;
+        while (type != null && type.GetMethod(name, flags) == null)
             type = type.BaseType;
-        type?.GetMethod(name, Instance | Public | NonPublic | DeclaredOnly).Invoke(this, args);
+        type?.GetMethod(name, flags).Invoke(this, args);
     }
 }
 
@@ -57,8 +58,8 @@ public class MonoBehaviour : Component
 
     public void StartCoroutine(IEnumerator routine)
     {
-        if (routine.MoveNext())
-            coroutines.Add(routine);
+        routine.MoveNext();
+        coroutines.Add(routine);
     }
 
     public static void Frame()

@@ -14,13 +14,13 @@ public class ProgramTests
     [Fact]
     public void ReenabledCheckpointShowsFlagIfCurrent()
     {
-        Assert.Contains("[first]", level.Step("first"));
-        foreach (var tile in level.tiles.Values)
+        Assert.Contains("flags True False", level.Step("first"));
+        foreach (var tile in new[] { level.first, level.second })
         {
             tile.gameObject.SetActive(false);
             tile.gameObject.SetActive(true);
         }
-        Assert.False(((Checkpoint)level.tiles["first"]).flag.activeSelf);
-        Assert.Contains("[first]", level.Step("level"));
+        Assert.False(level.first.flag.activeSelf);
+        Assert.Contains("flags True False", level.Step("level"));
     }
 }
