@@ -17,12 +17,13 @@ public class Checkpoint : ActionTile
 
     protected override void OnEnable()
     {
-        // Base OnEnable is not called, so checkpoints never recheck activation on dropped pickups.
+        base.OnEnable();
         StartCoroutine(Enable());
     }
 
     protected override void OnDisable()
     {
+        base.OnDisable();
         flag.SetActive(false);
         if (!isQuitting)
         {

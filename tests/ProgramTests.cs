@@ -23,4 +23,13 @@ public class ProgramTests
         Assert.False(level.first.flag.activeSelf);
         Assert.Contains("flags True False", level.Step("level"));
     }
+
+    [Fact]
+    public void GatedCheckpointWaitsForKey()
+    {
+        level.key.gameObject.SendMessage("OnTriggerEnter2D", new UnityEngine.Collider2D());
+        Assert.Contains("False, flags False False", level.Step("second"));
+        level.Step("key");
+        Assert.Contains("flags False True", level.Step("second"));
+    }
 }
