@@ -18,14 +18,14 @@ public class ActionTile : MonoBehaviour
         // lambda would not match and would stay subscribed.
         if (onDroppedPickup == null)
             onDroppedPickup = x => CheckActivation();
-        Singleton<Events>.Instance.dropepdPickup.AddListener(onDroppedPickup);
+        Singleton<Events>.Instance.droppedPickup.AddListener(onDroppedPickup);
     }
 
     protected virtual void OnDisable()
     {
         if (!isQuitting)
         {
-            Singleton<Events>.Instance.dropepdPickup.RemoveListener(onDroppedPickup);
+            Singleton<Events>.Instance.droppedPickup.RemoveListener(onDroppedPickup);
         }
     }
 

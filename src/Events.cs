@@ -2,6 +2,6 @@ using UnityEngine.Events;
 
 public class Events
 {
-    public UnityEvent<PickupTile> dropepdPickup = new();
+    public UnityEvent<PickupTile> droppedPickup = new();
     public UnityEvent<Checkpoint> checkpointEntered = new();
 }

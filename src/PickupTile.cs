@@ -7,6 +7,6 @@ public class PickupTile : ActionTile
     public override void Action(GameObject obj)
     {
         state.collection[pickup] = true;
-        Singleton<Events>.Instance.dropepdPickup.Invoke(this);
+        Singleton<Events>.Instance.droppedPickup.Invoke(this);
     }
 }
